@@ -17,7 +17,7 @@ namespace LiteBlog
             {
                 var applicationPath = HttpContext.Current.Request.ApplicationPath;
                 string authority = HttpContext.Current.Request.Url.Authority;
-                isSite = (applicationPath == "/") ? true : false;
+                isSite = applicationPath == "/";
                 Application["IsSite"] = isSite;
 
                 Application["Site"] = authority;
